@@ -1,6 +1,5 @@
 using System;
 using System.Data.Entity;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using GraphDiffTest.Model;
@@ -23,13 +22,9 @@ namespace GraphDiffTest.Tests
 
         private void CreateAndSave()
         {
-            using (var connection = new SQLiteConnection("Data Source=graphdifftest.db"))
-            {
-                connection.Open();
-                new SQLiteCommand(File.ReadAllText("schema.sql"), connection).ExecuteNonQuery();
-            }
             using (var context = new GraphDiffTestDbContext())
             {
+                context.Database.ExecuteSqlCommand(File.ReadAllText("schema.sql"));
                 context.Persons.Add(new Person { Id = firstId, WorkItems = items.Take(2).ToList() });
                 context.Persons.Add(new Person { Id = Guid.NewGuid(), WorkItems = items.Skip(2).ToList() });
                 context.SaveChanges();
