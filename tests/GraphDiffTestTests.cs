@@ -1,5 +1,6 @@
 using System;
 using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
 using System.IO;
 using System.Linq;
 using GraphDiffTest.Model;
@@ -57,6 +58,8 @@ namespace GraphDiffTest.Tests
                 context.Persons.Remove(context.Persons.Find(firstId));
                 context.SaveChanges();
                 Assert.Equal(items[2].Id, context.WorkItems.Single().Id);
+                context.WorkItems.Add(new WorkItem());
+                Assert.Throws<DbUpdateException>(() => context.SaveChanges());
             }
         }
     }
